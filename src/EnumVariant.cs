@@ -60,7 +60,7 @@ internal sealed class EnumVariant : Variant
         SetEnum((Enum)Enum.ToObject(value.GetType(), ((IntVariant)source).GetInt()));
         break;
       case VariantType.Double:
-        SetEnum((Enum)Enum.ToObject(value.GetType(), ((DoubleVariant)source).GetDouble()));
+        SetEnum((Enum)Enum.ToObject(value.GetType(), Convert.ToInt64(((DoubleVariant)source).GetDouble())));
         break;
       case VariantType.UInt32:
         SetEnum((Enum)Enum.ToObject(value.GetType(), ((UInt32Variant)source).GetUInt()));
@@ -69,7 +69,7 @@ internal sealed class EnumVariant : Variant
         SetEnum((Enum)Enum.ToObject(value.GetType(), ((CharVariant)source).GetChar()));
         break;
       case VariantType.Decimal:
-        SetEnum((Enum)Enum.ToObject(value.GetType(), ((DecimalVariant)source).GetDecimal()));
+        SetEnum((Enum)Enum.ToObject(value.GetType(), (long)((DecimalVariant)source).GetDecimal()));
         break;
       case VariantType.UInt16:
         SetEnum((Enum)Enum.ToObject(value.GetType(), ((UInt16Variant)source).GetUShort()));
@@ -78,7 +78,7 @@ internal sealed class EnumVariant : Variant
         SetEnum((Enum)Enum.ToObject(value.GetType(), ((Int16Variant)source).GetShort()));
         break;
       case VariantType.String:
-        SetEnum((Enum)Enum.ToObject(value.GetType(), ((StringVariant)source).GetString()));
+        SetEnum((Enum)Enum.Parse(value.GetType(), ((StringVariant)source).GetString()));
         break;
       case VariantType.Enum:
         {

@@ -1,8 +1,18 @@
+using System;
 using System.Windows.Forms;
 
 /// <summary>
-/// Has no members and, being static, can never be instantiated.
+/// The start: the settings dialog, then, once it is confirmed with OK, the port monitor.
 /// </summary>
 static class Program
 {
+  [STAThread]
+  static void Main()
+  {
+    Application.EnableVisualStyles();
+    if (new SettingsForm().ShowDialog() == DialogResult.OK)
+    {
+      Application.Run(new PortMonitorForm(true));
+    }
+  }
 }

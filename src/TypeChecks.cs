@@ -1,11 +1,12 @@
 using System;
+using System.Collections.Generic;
 
 internal static class TypeChecks
 {
-  public static readonly Type stringType;
-  public static readonly Type nullableDefinition;
-  public static readonly Type listType;
-  public static readonly Type dictionaryType;
+  public static readonly Type stringType = typeof(string);
+  public static readonly Type nullableDefinition = typeof(Nullable<>);
+  public static readonly Type listType = typeof(List<>);
+  public static readonly Type dictionaryType = typeof(Dictionary<,>);
 
   /// <summary>
   /// Non-generic types return early, since GetGenericTypeDefinition throws for them.
