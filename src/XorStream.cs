@@ -8,22 +8,22 @@ using System.IO;
 internal sealed class XorStream : Stream
 {
   private readonly int key;
-  private Stream file;
+  private Stream innerStream;
   
-  public XorStream(Stream sport, int xor_bytes)
+  public XorStream(Stream stream, int key)
   {
-    init_eval(sport);
-    key = xor_bytes;
+    SetInnerStream(stream);
+    this.key = key;
   }
   
   public Stream GetInnerStream()
   {
-    return file;
+    return innerStream;
   }
   
-  void init_eval(Stream sport)
+  void SetInnerStream(Stream stream)
   {
-    file = sport;
+    innerStream = stream;
   }
   
   public override bool CanRead
@@ -75,23 +75,22 @@ internal sealed class XorStream : Stream
     }
   }
   
-  private byte eval_include(byte v, long idr)
+  private byte ApplyMask(byte value, long position)
   {
-    // Only the low byte of key | idr is used. For example, key 0x30 at position 0x105 gives 0x135,
-    // so the mask is 0x35.
-    byte num = (byte)((uint)key | idr);
-    return (byte)(v ^ num);
+    // Only the low byte of key | position is used. For example, key 0x30 at position 0x105 gives
+    // 0x135, so the mask is 0x35.
+    return (byte)(value ^ ((uint)key | position));
   }
   
   public override void Write(byte[] buffer, int offset, int count)
   {
     // Work on a copy so the caller's buffer keeps the plain bytes.
     byte[] array = new byte[count];
-    System.Buffer.BlockCopy(buffer, offset, array, 0, count);
+    Buffer.BlockCopy(buffer, offset, array, 0, count);
     // Take the position before writing, because the inner Write advances it.
     long position = Position;
     for (int index = 0; index < count; index++)
-      array[index] = eval_include(array[index], position + (long)index);
+      array[index] = ApplyMask(array[index], position + index);
     GetInnerStream().Write(array, 0, count);
   }
   
@@ -99,11 +98,11 @@ internal sealed class XorStream : Stream
   {
     long position = Position;
     byte[] array = new byte[count];
-    int num = GetInnerStream().Read(array, 0, count);
-    // Only the bytes actually read are unmasked; num can be below count, or 0 at end.
-    for (int index = 0; index < num; index++)
-      buffer[index + offset] = eval_include(array[index], position + (long)index);
-    return num;
+    int read = GetInnerStream().Read(array, 0, count);
+    // Only the bytes actually read are unmasked; read can be below count, or 0 at end.
+    for (int index = 0; index < read; index++)
+      buffer[index + offset] = ApplyMask(array[index], position + index);
+    return read;
   }
   
   /// <summary>
