@@ -50,8 +50,7 @@ internal sealed class EnumVariant : Variant
   public override Variant CopyFrom(Variant source)
   {
     SetTag(source.GetTag());
-    VariantType kind = source.GetKind();
-    switch (kind)
+    switch (source.GetKind())
     {
       case VariantType.Int64:
         SetEnum((Enum)Enum.ToObject(value.GetType(), ((Int64Variant)source).GetLong()));
@@ -84,8 +83,7 @@ internal sealed class EnumVariant : Variant
         {
           Type type = value.GetType();
           Enum other = ((EnumVariant)source).GetEnum();
-          Type otherType = other.GetType();
-          if (otherType == type)
+          if (other.GetType() == type)
           {
             SetEnum(other);
           }
