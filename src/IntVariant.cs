@@ -80,10 +80,10 @@ internal sealed class IntVariant : Variant
     switch (source.GetKind())
     {
       case VariantType.Byte:
-        SetInt(Convert.ToByte(((ByteVariant)source).GetByte()));
+        SetInt(((ByteVariant)source).GetByte());
         break;
       case VariantType.Int16:
-        SetInt((int)((Int16Variant)source).GetShort());
+        SetInt(((Int16Variant)source).GetShort());
         break;
       case VariantType.Int64:
         // Wraps silently. For example, 0x100000001 gives 1.
@@ -93,7 +93,7 @@ internal sealed class IntVariant : Variant
         SetInt(((IntVariant)source).GetInt());
         break;
       case VariantType.UInt16:
-        SetInt((int)((UInt16Variant)source).GetUShort());
+        SetInt(((UInt16Variant)source).GetUShort());
         break;
       case VariantType.UInt32:
         SetInt((int)((UInt32Variant)source).GetUInt());
@@ -116,7 +116,7 @@ internal sealed class IntVariant : Variant
         SetInt((int)(uint)((UIntPtrVariant)source).GetUIntPtr());
         break;
       case VariantType.SByte:
-        SetInt((int)((SByteVariant)source).GetSByte());
+        SetInt(((SByteVariant)source).GetSByte());
         break;
       case VariantType.Boolean:
         SetInt(((BooleanVariant)source).GetBool() ? 1 : 0);
@@ -126,7 +126,7 @@ internal sealed class IntVariant : Variant
         SetInt((int)((DecimalVariant)source).GetDecimal());
         break;
       case VariantType.Char:
-        SetInt((int)((CharVariant)source).GetChar());
+        SetInt(((CharVariant)source).GetChar());
         break;
       default:
         // Kinds without a case here throw.
